@@ -44,7 +44,7 @@ namespace AlbeLix.Models
             sb.AppendLine("Language:" + this.Language);
             sb.AppendLine($"ServicePack:{this.ServicePack}");
             sb.AppendLine($"BuildNumber:{this.BuildNumber}");
-            sb.AppendLine("NetVersions:" + this.NetVersions.ToString());
+            sb.AppendLine("NetVersions:" + string.Join(", ", this.NetVersions));
 
             return sb.ToString();
         }
