@@ -1,6 +1,7 @@
 /*
  * Data record describing an application: identity, version, build, pricing, feature switches and
- * free-form extra parameters, with a copy method that gives the copy its own Features.
+ * free-form extra parameters, with a copy method that gives the copy its own Features and
+ * parameters.
  */
 using System;
 using System.Collections.Generic;
@@ -16,7 +17,7 @@ namespace AlbeLix.Models
             this.Features = new Features();
         }
 
-        public Dictionary<string,string> AdditionalParameters { get; } = new Dictionary<string, string>();
+        public Dictionary<string,string> AdditionalParameters { get; private set; } = new Dictionary<string, string>();
 
         public Features Features { get; set; }
         public Int32 AppId { get; set; }
@@ -49,10 +50,10 @@ namespace AlbeLix.Models
 
         public AppInformation DeepCopy()
         {
-            // The memberwise copy shares the AdditionalParameters dictionary with the original;
-            // only Features is replaced by a separate copy.
+            // Features and the AdditionalParameters dictionary are replaced by separate copies.
             var copy = (AppInformation)this.MemberwiseClone();
             copy.Features = this.Features.DeepCopy();
+            copy.AdditionalParameters = new Dictionary<string, string>(this.AdditionalParameters);
             return copy;
         }
 

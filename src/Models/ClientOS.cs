@@ -35,9 +35,9 @@ namespace AlbeLix.Models
             // numbers are formatted with the current culture.
             var sb = new StringBuilder();
             sb.AppendLine("Family:" + this.Family);
-            sb.AppendLine("Message:" + this.Edition);
+            sb.AppendLine("Edition:" + this.Edition);
             sb.AppendLine("Version:" + this.Version);
-            sb.AppendLine("StackTrace:" + this.Details);
+            sb.AppendLine("Details:" + this.Details);
             sb.AppendLine($"Architecture:{this.Architecture}");
             sb.AppendLine($"Revision:{this.Revision}");
             sb.AppendLine("Platform:" + this.Platform);

@@ -42,7 +42,8 @@ namespace AlbeLix.ValidationRules
     {
         protected override bool IsValid(object value, CultureInfo cultureInfo = null)
         {
-            return (bool)value;
+            // Null and any non-bool value count as invalid.
+            return value is bool && (bool)value;
         }
     }
 
